@@ -104,7 +104,7 @@ namespace ZalleDor
                         int result = 0;
                         if (int.TryParse(temp, out result))
                         {
-                            listView1.Columns[i].Width = result;
+                            listView1.Columns[i].Width = (int)Math.Round(result * (double)this.Width / 1920);
                         }
                     }
                 }
@@ -542,6 +542,7 @@ namespace ZalleDor
 
         private void txtEntryCountryWorked_TextChanged(object sender, EventArgs e)
         {
+            CheckForNewLabelDisplay();
         }
 
         // Reveals the list of countries in the log

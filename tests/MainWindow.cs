@@ -84,7 +84,10 @@ namespace ZalleDor.Tests
             {
                 Form.Close();
             }
-            Directory.Delete(Folder, true);
+            if (Directory.Exists(Folder))
+            {
+                Directory.Delete(Folder, true);
+            }
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ZalleDor
 
         public static void DisplayHelpAbout()
         {
-            MessageBox.Show("FENVIDEX's CWops CWT Contest Log\r\nVersion " + Application.ProductVersion, "About",
+            MessageBox.Show("FENVIDEX's CWops CWT Contest Log\r\nVersion " + typeof(MiscellaneousFunctions).Assembly.GetName().Version, "About",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -28,11 +28,7 @@ namespace ZalleDor
         {
             Text = "Frequency Privileges";
             ClientSize = new System.Drawing.Size(560, 420);
-            Controls.Add(new TextBox
-            {
-                Text = Privileges, Multiline = true, ReadOnly = true, Dock = DockStyle.Fill,
-                ScrollBars = ScrollBars.Vertical, Font = new System.Drawing.Font("Courier New", 9)
-            });
+            Controls.Add(new Label { Text = Privileges, Dock = DockStyle.Fill, Font = new System.Drawing.Font("Courier New", 9) });
         }
     }
 }

@@ -19,8 +19,8 @@ namespace ZalleDor
             Text = "Register";
             ClientSize = new System.Drawing.Size(320, 150);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            Controls.AddRange(new Control[] { new Label { Text = "Call", Left = 10, Top = 13 }, txtCall,
-                new Label { Text = "Password", Left = 10, Top = 43 }, txtPassword, btnRegister, btnCancel, lblMessage });
+            Controls.AddRange(new Control[] { new Label { Text = "Call", Left = 10, Top = 13, Width = 85 }, txtCall,
+                new Label { Text = "Password", Left = 10, Top = 43, Width = 85 }, txtPassword, btnRegister, btnCancel, lblMessage });
             AcceptButton = btnRegister;
             CancelButton = btnCancel;
         }

@@ -41,11 +41,6 @@ namespace ZalleDor
 
         public static void RefreshListboxForCurrentBand(Form form, ListBox listBox, string band)
         {
-            if (form.InvokeRequired)
-            {
-                form.Invoke((MethodInvoker)(() => RefreshListboxForCurrentBand(form, listBox, band)));
-                return;
-            }
             listBox.Items.Clear();
             listBox.Items.AddRange(GetList(band).ToArray());
         }

@@ -74,8 +74,8 @@ namespace ZalleDor
                 var savePreferences = new UserPreferencesGeneric();
                 // Add setting markers
 
-                double widthStandard = (float)((float)1920 / (float)Screen.PrimaryScreen.WorkingArea.Width);
-                double widthRatio = (float)((float)this.Width / (float)Screen.PrimaryScreen.WorkingArea.Width);
+                double widthStandard = 1920f / Screen.PrimaryScreen.WorkingArea.Width;
+                double widthRatio = (float)this.Width / Screen.PrimaryScreen.WorkingArea.Width;
 
                 for (int i = 0; i < listView1.Columns.Count; i++)
                 {

@@ -461,8 +461,6 @@ namespace ZalleDor
         {
             ThisFormTxtEntryKeypressGeneric(sender, e);
 
-            TextBox txtBoxTemp = (TextBox)sender;
-
             StringFunctions.CapitalForce(e);
         }
 

@@ -926,43 +926,43 @@ namespace ZalleDor
         private void CheckForNewLabelDisplay()
         {
             bool countryIsNewOnBand = false;
-            int countryXLocation;
+            int countryIndex;
 
             lblNew.Visible = false;
 
             if (txtEntryCountryWorked.TextLength > 1)
             {
-                countryXLocation = -1;
+                countryIndex = -1;
                 if (txtEntryCountryWorked.TextLength > 3)
                 {
                     countryIsNewOnBand = true;
 
                     if (Variables.currentBand == "160")
                     {
-                        countryXLocation = lstCountryWorked160.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked160.FindString(txtEntryCountryWorked.Text);
                     }
                     if (Variables.currentBand == "80")
                     {
-                        countryXLocation = lstCountryWorked80.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked80.FindString(txtEntryCountryWorked.Text);
                     }
                     if (Variables.currentBand == "40")
                     {
-                        countryXLocation = lstCountryWorked40.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked40.FindString(txtEntryCountryWorked.Text);
                     }
                     if (Variables.currentBand == "20")
                     {
-                        countryXLocation = lstCountryWorked20.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked20.FindString(txtEntryCountryWorked.Text);
                     }
                     if (Variables.currentBand == "15")
                     {
-                        countryXLocation = lstCountryWorked15.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked15.FindString(txtEntryCountryWorked.Text);
                     }
                     if (Variables.currentBand == "10")
                     {
-                        countryXLocation = lstCountryWorked10.FindString(txtEntryCountryWorked.Text);
+                        countryIndex = lstCountryWorked10.FindString(txtEntryCountryWorked.Text);
                     }
                 }
-                if (countryXLocation > -1)
+                if (countryIndex > -1)
                 {
                     // This is not a new multiplier
                     return;
